@@ -1,0 +1,20 @@
+using System.Windows.Controls;
+using ParameterControls.NET;
+using ChromatixCommon;
+using ChromatixFramework;
+using Utilities;
+
+namespace CST
+{
+    /// <summary>
+    /// Per-region accessors for bit depth, table and region parameter.
+    /// </summary>
+    public interface ParameterBase
+    {
+        int GetBpp();
+
+        Parameter GetTable();
+
+        Parameter GetRegionParameter();
+    }
+}
