@@ -1,8 +1,6 @@
 using System.Windows.Controls;
-using ParameterControls.NET;
 using ChromatixCommon;
 using ChromatixFramework;
-using Utilities;
 
 namespace CST
 {
