@@ -144,6 +144,13 @@ namespace ChromatixFramework
             set { m_ModuleParameter = value; }
         }
 
+        public void SetVersion(ushort major, ushort minor, ushort patch)
+        {
+            m_Major = major;
+            m_Minor = minor;
+            m_Patch = patch;
+        }
+
         public ushort GetMajorVersion()
         {
             return m_Major;
