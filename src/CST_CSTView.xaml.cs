@@ -45,6 +45,11 @@ namespace CST
             Load();
         }
 
+        public override void OnTriggerChanged(ChromatixCommon.Parameter trigger)
+        {
+            m_Model.SetCurrentTriggerParameter(trigger);
+        }
+
         private void buttonRegionData_Click(object sender, RoutedEventArgs e)
         {
             bool b = true;

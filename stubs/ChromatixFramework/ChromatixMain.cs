@@ -1,8 +1,9 @@
 // Stand-in for the host program's framework: the host's log, and the host's start, which loads a
-// plug-in, reads its module parameter file and shows the plug-in's view.
+// plug-in, reads its module parameter file and shows the plug-in's view beside its trigger regions.
 using System;
 using System.Reflection;
 using System.Windows;
+using System.Windows.Controls;
 using System.Xml.Linq;
 using ChromatixCommon;
 
@@ -36,9 +37,25 @@ namespace ChromatixFramework
             view.Module = module;
             view.OnCreate();
 
+            // The trigger regions beside the view: a pick is handed to the view when it asked for
+            // the callback (bit 1 of CallbackMask).
+            ListBox regions = new ListBox();
+            regions.DisplayMemberPath = "Name";
+            regions.ItemsSource = module.ModuleParameter.CoreParameter.Children;
+            regions.SelectionChanged += (sender, e) =>
+            {
+                if ((module.CallbackMask & 1) != 0)
+                {
+                    view.OnTriggerChanged((Parameter)regions.SelectedItem);
+                }
+            };
+            DockPanel panel = new DockPanel();
+            panel.Children.Add(regions);
+            panel.Children.Add(view);
+
             Application application = new Application();
             Window window = new Window();
-            window.Content = view;
+            window.Content = panel;
             application.Run(window);
         }
 

@@ -196,6 +196,10 @@ namespace ChromatixFramework
         public virtual void OnSessionChanged(ISessionService session)
         {
         }
+
+        public virtual void OnTriggerChanged(Parameter trigger)
+        {
+        }
     }
 
     /// <summary>
