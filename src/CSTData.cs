@@ -41,7 +41,7 @@ namespace CST
         /// A null p leaves the current region unchanged. Otherwise the region for p.Path becomes
         /// current, and is created the first time that path is seen.
         /// </summary>
-        public void SetCurrentTriggerParameter(ChromatixCommon.Parameter p, int nMajor, int nMinjor, int Patch)
+        public void SetCurrentTriggerParameter(ChromatixCommon.Parameter p, int nMajor, int nMinor, int Patch)
         {
             if (p != null)
             {
@@ -55,7 +55,7 @@ namespace CST
                     }
                 }
                 m_RegionData = rd;
-                m_RegionData.SetCurrentTriggerParameter(p, nMajor, nMinjor, Patch);
+                m_RegionData.SetCurrentTriggerParameter(p, nMajor, nMinor, Patch);
             }
         }
 

@@ -52,27 +52,27 @@ namespace CST
 
         private void buttonRegionData_Click(object sender, RoutedEventArgs e)
         {
-            bool b = true;
+            bool isDisposed = true;
             ChromatixFramework.ISPBlockModule module = this.Module as CSTBlock;
-            ChromatixCommon.Parameter m_mp = module.ModuleParameter;
+            ChromatixCommon.Parameter moduleParameter = module.ModuleParameter;
 
             // Only the current region's window is checked.
             if (m_Model.Data.RegionData.DataWindow != null)
             {
                 // Reads Window's non-public IsDisposed through reflection. When it is true, the
                 // window is treated as closed and a new one is opened.
-                b = (bool)typeof(Window).GetProperty("IsDisposed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Model.Data.RegionData.DataWindow);
+                isDisposed = (bool)typeof(Window).GetProperty("IsDisposed", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_Model.Data.RegionData.DataWindow);
             }
 
             // A window that is still open is left as it is, so clicking again opens nothing.
-            if (m_Model.Data.RegionData.DataWindow == null || b)
+            if (m_Model.Data.RegionData.DataWindow == null || isDisposed)
             {
                 Window w = new Window();
                 m_Model.Data.RegionData.DataWindow = w;
 
                 ParameterTreeDataGrid d = new ParameterTreeDataGrid();
                 // The tree shows the whole module parameter, not the region's parameter.
-                d.Parameters = new ChromatixCommon.Parameter[] { m_mp };
+                d.Parameters = new ChromatixCommon.Parameter[] { moduleParameter };
 
                 w.Content = d;
 

@@ -23,21 +23,21 @@ namespace CST
         /// A null p changes nothing and logs nothing. Otherwise p replaces the stored region
         /// parameter and the version triple is logged.
         /// </summary>
-        public void SetCurrentTriggerParameter(ChromatixCommon.Parameter p, int nMajor, int nMinjor, int Patch)
+        public void SetCurrentTriggerParameter(ChromatixCommon.Parameter p, int nMajor, int nMinor, int Patch)
         {
             if (p != null)
             {
                 m_RegionParameter = p;
 
-                if (nMajor == 1 && nMinjor == 5)
+                if (nMajor == 1 && nMinor == 5)
                 {
                 }
 
-                if (nMajor == 1 && nMinjor == 6)
+                if (nMajor == 1 && nMinor == 6)
                 {
                 }
 
-                ChromatixFramework.ChromatixMain.Log(string.Format("module version info, {0} = {1}, {2} = {3}, {4} = {5}", "nMajor", nMajor, "nMinjor", nMinjor, "Patch", Patch));
+                ChromatixFramework.ChromatixMain.Log(string.Format("module version info, {0} = {1}, {2} = {3}, {4} = {5}", "nMajor", nMajor, "nMinjor", nMinor, "Patch", Patch));
             }
         }
 
