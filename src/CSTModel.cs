@@ -14,7 +14,6 @@ namespace CST
         public CSTModel()
             : base()
         {
-            m_data = null;
             m_data = new CST.CSTData();
         }
 
